@@ -530,11 +530,7 @@ namespace WindowsControlLibrary.Misc
 
         private const string Win32_Process = "Win32_Process";
 
-        /// <summary>
-        /// The name differs from the value: this constant holds the WMI class name
-        /// "Win32_Processor", and GetPcIdentifier uses it directly as the class to query.
-        /// </summary>
-        private const string CpuID = "Win32_Processor";
+        private const string Win32_Processor = "Win32_Processor";
 
         private const string Win32_ProcessStartup = "Win32_ProcessStartup";
 
@@ -775,9 +771,7 @@ namespace WindowsControlLibrary.Misc
         {
             // get the processor info
             var cpuInfo = string.Empty;
-            // The class name comes from the CpuID constant, whose value is "Win32_Processor".
-            // Changing that string changes which WMI class is read.
-            var manage = new ManagementClass(CpuID);
+            var manage = new ManagementClass(Win32_Processor);
             // GetInstances runs the WMI query. The returned collection holds COM resources and is
             // disposed at the end of the method.
             var moc = manage.GetInstances();
