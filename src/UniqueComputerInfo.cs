@@ -794,10 +794,7 @@ namespace WindowsControlLibrary.Misc
 
             // get hardware serialnumber
             var hardCodePort = string.Empty;
-            // nameof yields the identifier text "Win32_BaseBoard", not the constant's value.
-            // Renaming the constant would therefore change the queried WMI class, even though the
-            // value stays the same.
-            var mc = new ManagementClass(nameof(Win32_BaseBoard));
+            var mc = new ManagementClass(Win32_BaseBoard);
             var mocBaseboards = mc.GetInstances();
             // As with the processor loop, the last board enumerated wins, and with no board the
             // serial stays empty.
