@@ -779,13 +779,10 @@ namespace WindowsControlLibrary.Misc
             // the last one enumerated is kept. With no instances, cpuInfo stays empty.
             foreach (var managementBaseObject in moc)
             {
-                // A cast to ManagementObject is needed because the collection enumerates
-                // ManagementBaseObject. For instances returned by GetInstances, the cast holds.
-                var managemenobject = (ManagementObject)managementBaseObject;
                 // When the property value is null, calling ToString on it throws, and the whole
                 // identifier call fails. WMI property names are matched case-insensitively, so
                 // "processorID" finds ProcessorId.
-                cpuInfo = managemenobject.Properties["processorID"].Value.ToString();
+                cpuInfo = managementBaseObject.Properties["processorID"].Value.ToString();
             }
 
             // This value is never assigned anything else, so it always adds an empty string to the
@@ -800,11 +797,10 @@ namespace WindowsControlLibrary.Misc
             // serial stays empty.
             foreach (var managementBaseObject in mocBaseboards)
             {
-                var managemenobject = (ManagementObject)managementBaseObject;
                 // A board that reports no serial number has a null value here, and ToString on it
                 // throws. A board that reports an empty or placeholder serial still adds that text
                 // to the hash input.
-                hardCodePort = managemenobject.Properties["SerialNumber"].Value.ToString();
+                hardCodePort = managementBaseObject.Properties["SerialNumber"].Value.ToString();
             }
 
             // get NIC info

@@ -28,14 +28,14 @@ namespace System.Management
                 return new ManagementObjectCollection(instances);
             }
 
-            ManagementObject current = null;
+            ManagementBaseObject current = null;
             foreach (var line in File.ReadLines(repository))
             {
                 if (line.StartsWith('[') && line.EndsWith(']'))
                 {
                     // A section of another class ends the current instance.
                     current = string.Equals(line[1..^1], className, StringComparison.OrdinalIgnoreCase)
-                        ? new ManagementObject()
+                        ? new ManagementBaseObject()
                         : null;
                     if (current != null)
                     {
@@ -81,11 +81,6 @@ namespace System.Management
     public class ManagementBaseObject
     {
         public PropertyDataCollection Properties { get; } = new PropertyDataCollection();
-    }
-
-    /// <summary> A WMI instance that GetInstances returns. </summary>
-    public class ManagementObject : ManagementBaseObject
-    {
     }
 
     /// <summary> The properties of an instance; names match case-insensitively. </summary>
