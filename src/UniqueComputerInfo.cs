@@ -790,7 +790,7 @@ namespace WindowsControlLibrary.Misc
             var memManufacturer = string.Empty;
 
             // get hardware serialnumber
-            var hardCodePort = string.Empty;
+            var serialNumber = string.Empty;
             var mc = new ManagementClass(Win32_BaseBoard);
             var mocBaseboards = mc.GetInstances();
             // As with the processor loop, the last board enumerated wins, and with no board the
@@ -800,7 +800,7 @@ namespace WindowsControlLibrary.Misc
                 // A board that reports no serial number has a null value here, and ToString on it
                 // throws. A board that reports an empty or placeholder serial still adds that text
                 // to the hash input.
-                hardCodePort = managementBaseObject.Properties["SerialNumber"].Value.ToString();
+                serialNumber = managementBaseObject.Properties["SerialNumber"].Value.ToString();
             }
 
             // get NIC info
@@ -811,7 +811,7 @@ namespace WindowsControlLibrary.Misc
             // The parts are joined in a fixed order with no separators. Reordering them changes
             // every existing identifier. Without separators, different splits of the same
             // characters, for example "AB"+"C" and "A"+"BC", give the same input.
-            var pc = hashGen.GetHashString(cpuInfo + hardCodePort + memManufacturer + macAddress);
+            var pc = hashGen.GetHashString(cpuInfo + serialNumber + memManufacturer + macAddress);
 
             // dispose all objects
             manage.Dispose();
